@@ -1,0 +1,2 @@
+<%@ Control Language="C#" %>
+<div class="popupHdr txtbd"><span id="spnPopupTitle"></span></div>
